@@ -1,0 +1,20 @@
+using ProtoBuf;
+
+namespace SqlSmash
+{
+  [ProtoContract]
+  public class Tables : SmoObject
+  {
+    /// <summary>
+    /// protobuf-net calls this parameterless constructor to create instances when loading.
+    /// </summary>
+    public Tables(){}
+
+    long rowCount;
+    public long RowCount
+    {
+      get { return rowCount; }
+      set { rowCount = value; }
+    }
+  }
+}
