@@ -11,6 +11,7 @@ namespace SqlSmash
     public Tables(){}
 
     long rowCount;
+    [ProtoMember(1)]
     public long RowCount
     {
       get { return rowCount; }
